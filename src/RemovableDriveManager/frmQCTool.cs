@@ -234,7 +234,7 @@ namespace RemovableDriveManager
             if (lblDevicesConnected.InvokeRequired)
             {
                 ProgressUpdate method = new ProgressUpdate(SetDevicesConnected);
-                Invoke(method, new object[] { value });
+                lblDevicesConnected.Invoke(method, new object[] { value });
             }
             else
             {
