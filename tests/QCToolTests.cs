@@ -86,14 +86,14 @@ namespace Tests
             string shipped = File.ReadAllText(formatIni);
             UI.List(Devices, "E: 090C:1000");
             string message = null;
+            bool stayedOpen = false;
             frmQCTool frm = new frmQCTool();
             DialogResult result = UI.ShowDialog(frm, () => UI.Find<Button>(frm, "btnStart").Enabled, delegate {
                 UI.Find<CheckBox>(frm, "cbWriteDiskImage").Checked = true;
                 UI.Find<TextBox>(frm, "txtDiskImagePath").Text = "/no/such/image.img";
                 message = UI.AnswerModal(() => UI.Find<Button>(frm, "btnStart").PerformClick());
-                Assert.True(frm.Visible);
-                Assert.Equal(DialogResult.None, frm.DialogResult);
-
+            }, delegate {
+                stayedOpen = frm.Visible;
                 UI.Find<CheckBox>(frm, "cbWriteDiskImage").Checked = false;
                 UI.Find<CheckBox>(frm, "cbFormat").Checked = true;
                 UI.Find<TextBox>(frm, "txtVolumeLabel").Text = "LABEL1";
@@ -103,6 +103,7 @@ namespace Tests
             try
             {
                 Assert.Equal("The file path entered for the Disk Image is invalid!", message);
+                Assert.True(stayedOpen);
                 Assert.Equal(DialogResult.OK, result);
                 IniFile written = new IniFile(formatIni);
                 Assert.Equal("1", written.IniReadValue("Format", "FormatCheck"));

@@ -59,11 +59,14 @@ namespace Tests
         public static string AnswerModal(Action action)
         {
             string text = null;
+            List<Form> before = new List<Form>();
+            foreach (Form form in Application.OpenForms)
+                before.Add(form);
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += delegate {
                 foreach (Form form in Application.OpenForms)
                 {
-                    if (!form.Modal || text != null)
+                    if (!form.Modal || before.Contains(form) || text != null)
                         continue;
                     FieldInfo message = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     text = message != null ? (string)message.GetValue(form) : form.Text;
@@ -78,17 +81,21 @@ namespace Tests
         }
 
         /// <summary>
-        /// Shows the form as a dialog and runs the script once ready() holds.
+        /// Shows the form as a dialog and, once ready() holds, runs the steps on one tick each of
+        /// its message loop.
         /// </summary>
-        public static DialogResult ShowDialog(Form form, Func<bool> ready, Action script)
+        public static DialogResult ShowDialog(Form form, Func<bool> ready, params Action[] steps)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             DateTime end = DateTime.Now.AddSeconds(15);
+            int step = 0;
             timer.Tick += delegate {
-                if (ready())
+                if (step < steps.Length && ready())
                 {
                     timer.Stop();
-                    script();
+                    steps[step++]();
+                    if (step < steps.Length)
+                        timer.Start();
                 }
                 else if (DateTime.Now > end)
                 {

@@ -589,7 +589,6 @@ namespace RemovableDriveManager
             // 
             // btnStart
             // 
-            this.btnStart.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnStart.Location = new System.Drawing.Point(350, 433);
             this.btnStart.Name = "btnStart";
             this.btnStart.Size = new System.Drawing.Size(88, 33);

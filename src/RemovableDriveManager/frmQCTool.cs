@@ -148,8 +148,8 @@ namespace RemovableDriveManager
                 if (!File.Exists(txtDiskImagePath.Text))
                 {
                     MessageBox.Show("The file path entered for the Disk Image is invalid!");
-                    // btnStart has DialogResult OK, so a click closes the form. Setting None keeps
-                    // the dialog open when a path is invalid.
+                    // Start closes the dialog with DialogResult OK only once every path is valid;
+                    // None keeps it open.
                     DialogResult = DialogResult.None;
                     return;
                 }
@@ -176,6 +176,7 @@ namespace RemovableDriveManager
 
             string path = Application.StartupPath + "\\USBDeview\\Format.ini";
             SaveSettings(path);
+            DialogResult = DialogResult.OK;
         }
 
         private void QCToolThread()

@@ -118,7 +118,11 @@ namespace RemovableDriveManager
         }
 
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-            System.Diagnostics.Process.Start("http://www.drivemaker.example");
+            // As for the upgrade program, a failure to start is ignored: where no browser takes
+            // the address, the click does nothing visible.
+            try {
+                System.Diagnostics.Process.Start("http://www.drivemaker.example");
+            } catch {;}
         }
 
         /// <summary>
