@@ -158,6 +158,34 @@ namespace Tests
         }
 
         [Fact]
+        public void FilePropertiesComeBackFromTheirDialog()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(Path.Combine(folder, "docs"));
+            File.WriteAllText(Path.Combine(folder, "a.pdf"), "a");
+            File.WriteAllText(Path.Combine(folder, "docs", "b.pdf"), "b");
+            using (frmSetupJob frm = UI.Open(new frmSetupJob()))
+            {
+                UI.Find<TextBox>(frm, "txtSCProtectFile").Text = folder;
+                string title = UI.AnswerModal(() => UI.Call(frm, "filepropertiesButton_Click", frm, null), delegate(Form dialog) {
+                    DataGridView files = UI.Find<DataGridView>(dialog, "grdFiles");
+                    Assert.Equal(2, files.Rows.Count);
+                    DataGridViewRow b = files.Rows[0].Cells[0].Value.ToString() == "a.pdf" ? files.Rows[1] : files.Rows[0];
+                    Assert.Equal(Path.Combine("docs", "b.pdf"), b.Cells[0].Value);
+                    b.Cells[1].Value = true;
+                    b.Cells[3].Value = "2027-01-31";
+                    UI.Find<Button>(dialog, "btnOK").PerformClick();
+                });
+                Assert.Equal("File properties", title);
+                Assert.Equal(new[] { Path.Combine("docs", "b.pdf") }, (List<string>)UI.Field(frm, "listAllowPrintFiles"));
+                Assert.Empty((List<string>)UI.Field(frm, "listUnencodedFiles"));
+                Assert.Equal(new System.DateTime(2027, 1, 31), ((Dictionary<string, System.DateTime>)UI.Field(frm, "listExpirationFiles"))[Path.Combine("docs", "b.pdf")]);
+                Assert.Equal("Not Saved", UI.Find<Label>(frm, "lblJobSaved").Text);
+            }
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
         public void ProfessionalOperationsFollowTheirRules()
         {
             using (frmSetupJob frm = UI.Open(new frmSetupJob()))

@@ -53,10 +53,10 @@ namespace Tests
         }
 
         /// <summary>
-        /// Runs the action and closes the first modal window it opens; returns that window's
-        /// message (or title), or null when none opened.
+        /// Runs the action and answers the first modal window it opens (by default, closes it);
+        /// returns that window's message (or title), or null when none opened.
         /// </summary>
-        public static string AnswerModal(Action action)
+        public static string AnswerModal(Action action, Action<Form> answer = null)
         {
             string text = null;
             List<Form> before = new List<Form>();
@@ -70,7 +70,7 @@ namespace Tests
                         continue;
                     FieldInfo message = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     text = message != null ? (string)message.GetValue(form) : form.Text;
-                    form.Close();
+                    (answer ?? (modal => modal.Close()))(form);
                     break;
                 }
             };

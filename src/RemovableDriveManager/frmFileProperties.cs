@@ -35,10 +35,10 @@ namespace RemovableDriveManager
             grdFiles.AllowUserToAddRows = false;
             grdFiles.AllowUserToDeleteRows = false;
             grdFiles.RowHeadersVisible = false;
-            grdFiles.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "File", ReadOnly = true, Width = 250 });
+            grdFiles.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "File", ReadOnly = true, Width = 230 });
             grdFiles.Columns.Add(new DataGridViewCheckBoxColumn { HeaderText = "Allow Print", Width = 80 });
             grdFiles.Columns.Add(new DataGridViewCheckBoxColumn { HeaderText = "Unencoded", Width = 80, Visible = !encryptOnly });
-            grdFiles.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Expires (yyyy-mm-dd)", Width = 120 });
+            grdFiles.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Expires (yyyy-mm-dd)", Width = 140 });
             foreach (string path in Directory.GetFiles(folder, "*", SearchOption.AllDirectories))
             {
                 string file = path.Substring(folder.Length).TrimStart('\\', '/');
