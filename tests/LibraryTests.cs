@@ -38,16 +38,17 @@ namespace Tests
         [Fact]
         public void LoggedEntriesReachTheLogFile()
         {
-            File.Delete(Logger.LogPath);
+            string log = Path.Combine(UI.ProgramDir, "DriveManager.log");
+            File.Delete(log);
             // Without cidsdm.dll the read fails, which is logged and answered with null.
             Assert.Null(APISD.ReadCID(3));
-            Assert.False(File.Exists(Logger.LogPath));
+            Assert.False(File.Exists(log));
             Logger.WritePending();
-            Assert.Contains("Error occurred trying to read CID: 3", File.ReadAllText(Logger.LogPath));
+            Assert.Contains("Error occurred trying to read CID: 3", File.ReadAllText(log));
 
             for (int entry = 0; entry < 100; entry++)
                 Logger.LogEntry("entry " + entry);
-            Assert.Contains("entry 99", File.ReadAllText(Logger.LogPath));
+            Assert.Contains("entry 99", File.ReadAllText(log));
         }
     }
 }

@@ -13,7 +13,7 @@ namespace Zalvibex
     {
         const int MAX_PENDING = 100;
         private static List<string> Pending = new List<string>();
-        public static string LogPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DriveManager.log");
+        private static string LogPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DriveManager.log");
 
         static Logger()
         {
