@@ -39,9 +39,10 @@ namespace Tests
                 Assert.False(UI.Find<CheckBox>(frm, "cbCopyFile").Checked);
                 Assert.False(UI.Find<TextBox>(frm, "txtCopyFilePath").Enabled);
                 Assert.True(UI.Find<ComboBox>(frm, "cmbCopyDevice").Enabled);
+                Assert.True(UI.Find<RadioButton>(frm, "rbFullImage").Enabled);
                 UI.Find<CheckBox>(frm, "cbCopyImage").Checked = true;
                 Assert.False(UI.Find<CheckBox>(frm, "cbCopyDevice").Checked);
-                Assert.True(UI.Find<RadioButton>(frm, "rbFullImage").Enabled);
+                Assert.False(UI.Find<RadioButton>(frm, "rbFullImage").Enabled);
                 UI.Find<CheckBox>(frm, "cbCopyImage2").Checked = true;
                 Assert.True(UI.Find<CheckBox>(frm, "cbCopyImage").Checked);
                 UI.Find<CheckBox>(frm, "cbCopyAdd").Checked = true;

@@ -435,13 +435,13 @@ namespace RemovableDriveManager
             if (cbCopyAdd.Checked)
                 AddTask(job, Job.TaskType.CopyAdd, txtCopyAddPath.Text).CopyVerify = cbCopyVerify.Checked;
             if (cbCopyImage.Checked)
+                AddTask(job, Job.TaskType.CopyImage, txtCopyImagePath.Text).CopyVerify = cbCopyVerify.Checked;
+            if (cbCopyDevice.Checked)
             {
-                task = AddTask(job, Job.TaskType.CopyImage, txtCopyImagePath.Text);
+                task = AddTask(job, Job.TaskType.CopyDevice, cmbCopyDevice.Text);
                 task.CopyVerify = cbCopyVerify.Checked;
                 task.SmartCopy = rbShortImage.Checked;
             }
-            if (cbCopyDevice.Checked)
-                AddTask(job, Job.TaskType.CopyDevice, cmbCopyDevice.Text).CopyVerify = cbCopyVerify.Checked;
             if (cbProtectSD.Checked)
                 AddTask(job, Job.TaskType.SDWriteProtect, "").Properties = new WriteProtectProperties { ProtectLUN0 = cmbProtectSD.SelectedIndex == 0 };
             if (cbCopyImage2.Checked)
@@ -595,17 +595,18 @@ namespace RemovableDriveManager
             bool bEnable = cbCopyImage.Checked;
             txtCopyImagePath.Enabled = bEnable;
             btnCopyImagePath.Enabled = bEnable;
-            rbFullImage.Enabled = bEnable;
-            rbShortImage.Enabled = bEnable;
-            if (bEnable && !(rbFullImage.Checked || rbShortImage.Checked))
-                rbShortImage.Checked = true;
             ExcludeCopySources(cbCopyImage);
             FormChanged(sender, e);
         }
 
         private void cbCopyDevice_CheckedChanged(object sender, EventArgs e)
         {
-            cmbCopyDevice.Enabled = cbCopyDevice.Checked;
+            bool bEnable = cbCopyDevice.Checked;
+            cmbCopyDevice.Enabled = bEnable;
+            rbFullImage.Enabled = bEnable;
+            rbShortImage.Enabled = bEnable;
+            if (bEnable && !(rbFullImage.Checked || rbShortImage.Checked))
+                rbShortImage.Checked = true;
             ExcludeCopySources(cbCopyDevice);
             FormChanged(sender, e);
         }
