@@ -1,5 +1,7 @@
+using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Ini;
 using RemovableDriveManager;
@@ -33,6 +35,46 @@ namespace Tests
                 Assert.False(UI.Find<Button>(frm, "btnStart").Enabled);
                 UI.WaitFor(() => UI.Find<Button>(frm, "btnRefresh").Enabled);
                 Assert.Equal("Approved Media = 1", Count(frm).Text);
+
+                // A refresh before any settings file has been saved.
+                string formatIni = Path.Combine(UI.ProgramDir, "USBDeview", "Format.ini");
+                string shipped = File.ReadAllText(formatIni);
+                File.Delete(formatIni);
+                try
+                {
+                    UI.List(Devices, "E: 090C:1000", "F: 090C:1000");
+                    UI.Find<Button>(frm, "btnRefresh").PerformClick();
+                    UI.WaitFor(() => UI.Find<Button>(frm, "btnRefresh").Enabled);
+                    Assert.Equal("Approved Media = 2", Count(frm).Text);
+                }
+                finally
+                {
+                    File.WriteAllText(formatIni, shipped);
+                }
+            }
+        }
+
+        [Fact]
+        public void WriteProtectOffersThePartitionsThatTheOperationsLeave()
+        {
+            UI.List(Devices);
+            using (frmQCTool frm = UI.Open(new frmQCTool()))
+            {
+                UI.WaitFor(() => UI.Find<Button>(frm, "btnRefresh").Enabled);
+                ComboBox choices = UI.Find<ComboBox>(frm, "cmbWriteProtect");
+                Func<string> items = () => string.Join(",", choices.Items.Cast<object>());
+                CheckBox image = UI.Find<CheckBox>(frm, "cbWriteDiskImage");
+                UI.Find<CheckBox>(frm, "cbCopyFile").Checked = true;
+                Assert.Equal("Whole Disk,1st Partition Only", items());
+                // The image forces the second partition on, then leaves it on.
+                for (int pass = 0; pass < 2; pass++)
+                {
+                    image.Checked = true;
+                    Assert.True(UI.Find<CheckBox>(frm, "cbSecondPartition").Checked);
+                    Assert.Equal("Whole Disk,1st Partition Only,2nd Partition Only", items());
+                    image.Checked = false;
+                    Assert.Equal("Whole Disk,1st Partition Only", items());
+                }
             }
         }
 

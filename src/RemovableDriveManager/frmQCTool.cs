@@ -73,13 +73,15 @@ namespace RemovableDriveManager
 
         private void btnClose_Click(object sender, EventArgs e)
         {
-            if (Cmd != null)
+            // The tool thread may set Cmd to null at any moment, so it is read once.
+            CmdProcessor cmd = Cmd;
+            if (cmd != null)
             {
                 // Any failure from Kill is ignored so that the dialog always closes.
-                Cmd.CancelOperation();
+                cmd.CancelOperation();
                 try
                 {
-                    Cmd.Kill();
+                    cmd.Kill();
                 }
                 catch (System.Exception ex)
                 {
@@ -221,9 +223,10 @@ namespace RemovableDriveManager
             }
 
             // These steps run on both the success and the failure path. They mark the shared
-            // Format.ini and QCTool.exe Hidden and System.
+            // Format.ini, once one has been saved, and QCTool.exe Hidden and System.
             Cmd = null;
-            File.SetAttributes(iniPath, FileAttributes.Hidden | FileAttributes.System);
+            if (File.Exists(iniPath))
+                File.SetAttributes(iniPath, FileAttributes.Hidden | FileAttributes.System);
             File.SetAttributes(BasePath + "QCTool.exe", FileAttributes.Hidden | FileAttributes.System);
         }
 
@@ -343,9 +346,14 @@ namespace RemovableDriveManager
 
                 // When an image is written, copy file needs the second partition, so it is forced
                 // on. That raises cbSecondPartition_CheckedChanged, which adds items to
-                // cmbWriteProtect.
+                // cmbWriteProtect. If it is already on, only "2nd Partition Only", which copy file
+                // removed, comes back here.
                 if (cbCopyFile.Checked)
+                {
+                    if (cbSecondPartition.Checked)
+                        cmbWriteProtect.Items.Add("2nd Partition Only");
                     cbSecondPartition.Checked = true;
+                }
 
                 if (!cbSecondPartition.Checked)
                 {
@@ -518,7 +526,9 @@ namespace RemovableDriveManager
                         txtCopyFilePath.Enabled = true;
                         btnCopyFilePath.Enabled = true;
                     }
-                    cmbWriteProtect.Items.Add("1st Partition Only");
+                    // Copy file may have left "1st Partition Only" in the list already.
+                    if (!cmbWriteProtect.Items.Contains("1st Partition Only"))
+                        cmbWriteProtect.Items.Add("1st Partition Only");
                     cmbWriteProtect.Items.Add("2nd Partition Only");
                 }
                 else

@@ -968,9 +968,9 @@ namespace RemovableDriveManager {
             if (result == DialogResult.OK)
             {
                 // The autorun file must lie inside the protect folder. This is a case-insensitive
-                // prefix test on the path string, so a sibling folder whose name starts with the
-                // same text also passes.
-                if (!fodBrowse.FileName.StartsWith(txtSCProtectFile.Text, StringComparison.CurrentCultureIgnoreCase))
+                // prefix test on the path string; the folder is ended with a separator, so a
+                // sibling folder whose name starts with the same text does not pass.
+                if (!fodBrowse.FileName.StartsWith(txtSCProtectFile.Text.TrimEnd('\\', '/') + Path.DirectorySeparatorChar, StringComparison.CurrentCultureIgnoreCase))
                 {
                     MessageBox.Show("Auto Run File must be selected from directory (or sub-directory of directory) specified in Protect File(s).");
                     return;
@@ -1092,6 +1092,7 @@ namespace RemovableDriveManager {
             listUnencodedFiles.Clear();
             listUnencodedFiles.AddRange(frm.listUnencodedFiles);
             listExpirationFiles = new Dictionary<string, DateTime>(frm.listExpirationFiles);
+            frm.Dispose();
             FormChanged(sender, e);
 
         }       

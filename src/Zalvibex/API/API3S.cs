@@ -161,7 +161,7 @@ namespace Zalvibex.API
             for (Int32 Count = 0; Count < NoOfDrives; ++Count)
             {
                 //Assign a pointer to each item in the array
-                IntPtr p = new IntPtr(Drives.ToInt32() + (Count * 256));
+                IntPtr p = new IntPtr(Drives.ToInt64() + (Count * 128));
                 //Get string from pointer
                 strDrives[Count] = Marshal.PtrToStringAnsi(p);
             }
@@ -411,6 +411,7 @@ namespace Zalvibex.API
                        Source,
                        cb,
                        (IntPtr)gCHandle);
+            gCHandle.Free();
             if (nRet != 0)
             {
                 return false;
@@ -453,6 +454,7 @@ namespace Zalvibex.API
                        Source,
                        cb,
                        (IntPtr)gCHandle);
+            gCHandle.Free();
             if (nRet != 0)
             {
                 Logger.LogEntry("*** FAILED TO WRITE ISO - ERROR CODE: " + nRet.ToString() + " ***");
@@ -638,12 +640,14 @@ namespace Zalvibex.API
                                        Public.ToString() + ") ***");
             
             /*
-             * Public and Recovery are limited to half of Total each,
+             * Total, Public and Recovery are halved and limited,
              * then scaled back up before they are written.
              */
             Total /= 2;
-            // A request larger than half the total takes the whole half and zeroes the other size,
-            // which is then filled in below. For example, RecoverySize 800 on Total 1000 is
+            RecoverySize /= 2;
+            PublicSize /= 2;
+            // A request larger than the total takes the whole of it and zeroes the other size,
+            // which is then filled in below. For example, RecoverySize 1200 on Total 1000 is
             // written as Recovery 1000 and Public 0.
             if (RecoverySize > Total)
             {

@@ -96,7 +96,7 @@ namespace Zalvibex.API
 		};
 
         /// <summary>
-        /// Holds at most two windows and is rebuilt on every WriteISO call, so index i matches
+        /// Holds one window per target and is rebuilt on every WriteISO call, so index i matches
         /// Targets[i]. Being static, it keeps the windows referenced after WriteISO returns.
         /// </summary>
         static List<HiddenWindow> s_ProgressWindow;
@@ -225,7 +225,8 @@ namespace Zalvibex.API
             UInt32 nResvAreaLBA;
             byte bSWWriteProtect;
 
-            APISMI.DoGetDiskCurrentModeDLL(out nTotalLBA, out nPublicLBA, out nSecurityLBA, out nIndLunLBA, out nResvAreaLBA, out bSWWriteProtect, letter);
+            if(APISMI.DoGetDiskCurrentModeDLL(out nTotalLBA, out nPublicLBA, out nSecurityLBA, out nIndLunLBA, out nResvAreaLBA, out bSWWriteProtect, letter) != (int)ReturnCode.ERR_NO_FAIL)
+                return false;
 
             DiskMode mode;
             if(PartitionType == 1) {
@@ -255,7 +256,7 @@ namespace Zalvibex.API
         }
 
         /// <summary>
-        /// Only Targets[0] and Targets[1] get a message window. The result is always true; the
+        /// Every target gets a message window. The result is always true; the
         /// outcome for each drive is read from its window's m_Status.
         /// </summary>
         public static bool WriteISO(USBVolume[] Targets, string Source) {
@@ -266,8 +267,8 @@ namespace Zalvibex.API
             s_ProgressWindow.Clear();
             s_ProgressWindow.Add(msgWindow);
 
-            if(Targets.Length > 1) {
-                HiddenWindow msgWindow2 = new HiddenWindow(Targets[1]);
+            for(int w = 1; w < Targets.Length; w++) {
+                HiddenWindow msgWindow2 = new HiddenWindow(Targets[w]);
                 s_ProgressWindow.Add(msgWindow2);
             }
 
@@ -299,7 +300,8 @@ namespace Zalvibex.API
             UInt32 nResvAreaLBA;
             byte bSWWriteProtect;
 
-            APISMI.DoGetDiskCurrentModeDLL(out nTotalLBA, out nPublicLBA, out nSecurityLBA, out nIndLunLBA, out nResvAreaLBA, out bSWWriteProtect, letter);
+            if(APISMI.DoGetDiskCurrentModeDLL(out nTotalLBA, out nPublicLBA, out nSecurityLBA, out nIndLunLBA, out nResvAreaLBA, out bSWWriteProtect, letter) != (int)ReturnCode.ERR_NO_FAIL)
+                return false;
 
             Int32 ret;
             if((nResvAreaLBA == 0x00001000) || (nResvAreaLBA == 0x00001400)) {
@@ -337,7 +339,8 @@ namespace Zalvibex.API
             UInt32 nResvAreaLBA;
             byte bSWWriteProtect;
 
-            APISMI.DoGetDiskCurrentModeDLL(out nTotalLBA, out nPublicLBA, out nSecurityLBA, out nIndLunLBA, out nResvAreaLBA, out bSWWriteProtect, letter);
+            if(APISMI.DoGetDiskCurrentModeDLL(out nTotalLBA, out nPublicLBA, out nSecurityLBA, out nIndLunLBA, out nResvAreaLBA, out bSWWriteProtect, letter) != (int)ReturnCode.ERR_NO_FAIL)
+                return false;
 
             // 4M area and 5M area both use 2048 blocks per MB
             // we do not support the 3M area or any other smaller than 3M
@@ -455,7 +458,7 @@ namespace Zalvibex.API
             if(ret == (int)ReturnCode.ERR_SWWRITEPROTECT) {
                 // write protection on the drive is set, so remove it and try again
                 if(APISMI.SetWriteProtect(DriveLetter, WPOption.None)) {
-                    ret = APISMI.SetDiskCurrentModeDLL(V2LBA, 0, V1LBA, nHiddenAreaSize, 3, letter, IntPtr.Zero);
+                    ret = APISMI.SetDiskCurrentModeDLL(V2LBA, 0, V1LBA, nHiddenAreaSize, (UInt32)mode, letter, IntPtr.Zero);
                 }
             }
             if(ret != (int)ReturnCode.ERR_NO_FAIL) {

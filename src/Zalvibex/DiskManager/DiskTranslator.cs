@@ -102,7 +102,7 @@ namespace Zalvibex.DiskManager
                             // neither are any chunks after them.
                             if (Data.StartOffset > SourceDisk.DiskSize)
                                 break;
-                            Data.Length = (long)(j - i) * ChunkSize;
+                            Data.Length = (long)(j - i) * SourceDisk.ChunkSize;
                             DiskMap.Add(Data);
                             Logger.LogEntry("*Data Chunk(s) " + i + " - " + j  + "* Start: " + Data.StartOffset + ", Length: " + Data.Length);
                             i = j;
@@ -223,10 +223,10 @@ namespace Zalvibex.DiskManager
 
 
             // Offset 32 is the 32-bit total-sector field of the boot sector, and offset 19 is the
-            // 16-bit field. The 16-bit field is used only when the new count fits in it.
+            // 16-bit field. FAT12 and FAT16 use the 16-bit field when the new count fits in it.
             int fatOffset = 32;
             int fatSize = 4;
-            if (PI.FATType == FATType.FAT12 && uNewTotalBlocks <= 0xFFFF)
+            if ((PI.FATType == FATType.FAT12 || PI.FATType == FATType.FAT16) && uNewTotalBlocks <= 0xFFFF)
             {
                 fatOffset = 19;
                 fatSize = 2;
