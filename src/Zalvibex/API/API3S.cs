@@ -152,8 +152,7 @@ namespace Zalvibex.API
         public static string[] GetLogicalDrivesEx()
         {
             Int32 NoOfDrives = 26; //Max char available         
-            Int32 Times = NoOfDrives * 128;
-            IntPtr Drives = Marshal.AllocHGlobal(Times);
+            IntPtr Drives = Marshal.AllocHGlobal(NoOfDrives * 128);
 
             Usb3s_GetLogicalDrivesEx(Drives, ref NoOfDrives);
 
@@ -209,10 +208,9 @@ namespace Zalvibex.API
         /// </summary>
         public static ControllerType GetControllerVersion(string sVolumeGUID)
         {
-            string hVolString = sVolumeGUID;
             // The trailing backslash is removed before CreateFile, so the call opens the volume
             // itself and not its root directory.
-            IntPtr hVol = Native.CreateFile(hVolString.TrimEnd('\\'),
+            IntPtr hVol = Native.CreateFile(sVolumeGUID.TrimEnd('\\'),
                   Native.GENERIC_WRITE | Native.GENERIC_READ,
                   Native.FILE_SHARE_WRITE | Native.FILE_SHARE_READ,
                   IntPtr.Zero,
@@ -244,14 +242,12 @@ namespace Zalvibex.API
             StringBuilder strUsbProductName = new StringBuilder(16);
             StringBuilder strSerialNumber = new StringBuilder(50);
 
-            Encoding encoding = Encoding.ASCII;
             // Only the first byte is used, so "E:\" and "E" address the same drive. An empty
             // string throws here.
-            Byte[] numasciiDrvLetter = encoding.GetBytes(DriveLetter);
-            Byte nsciiDrvLetter = numasciiDrvLetter[0];
+            Byte asciiDrvLetter = Encoding.ASCII.GetBytes(DriveLetter)[0];
 
             int nRet = Usb3s_GetDriveInfo(
-                nsciiDrvLetter,
+                asciiDrvLetter,
                 IntPtr.Zero,
                 out Vid,
                 out Pid,
@@ -334,12 +330,10 @@ namespace Zalvibex.API
             UInt16 Vid = Convert.ToUInt16(di.Vid, 16);
             UInt16 Pid = Convert.ToUInt16(di.Pid, 16);
 
-            Encoding encoding = Encoding.ASCII;
-            Byte[] numasciiDrvLetter = encoding.GetBytes(DriveLetter);
-            Byte nsciiDrvLetter = numasciiDrvLetter[0];
+            Byte asciiDrvLetter = Encoding.ASCII.GetBytes(DriveLetter)[0];
 
             int nRet = Usb3s_SetDriveInfo(
-                nsciiDrvLetter,
+                asciiDrvLetter,
                 IntPtr.Zero,
                 Vid,
                 Pid,
@@ -397,28 +391,26 @@ namespace Zalvibex.API
             string Source,
             USBVolume Target)
         {
-            Encoding encoding = Encoding.ASCII;
-            Byte[] numasciiDrvLetter = encoding.GetBytes(DriveLetter);
-            Byte nsciiDrvLetter = numasciiDrvLetter[0];
+            Byte asciiDrvLetter = Encoding.ASCII.GetBytes(DriveLetter)[0];
 
             // cb is kept in a local so the delegate stays reachable while the library calls it
             // during the write.
             OnWriteIsoCallback cb = new OnWriteIsoCallback(Callback);
             // The handle carries Target through the library's Context pointer, so Callback can
             // find the volume whose status it updates.
-            GCHandle gCHandle = GCHandle.Alloc(Target);
-            int nRet = Usb3s_WriteIsoFile(nsciiDrvLetter,
+            GCHandle TargetHandle = GCHandle.Alloc(Target);
+            int nRet = Usb3s_WriteIsoFile(asciiDrvLetter,
                        Source,
                        cb,
-                       (IntPtr)gCHandle);
-            gCHandle.Free();
+                       (IntPtr)TargetHandle);
+            TargetHandle.Free();
             if (nRet != 0)
             {
                 return false;
             }
 
             /*Set to CDROM*/
-            nRet = Usb3s_SetDriveToCdRom(nsciiDrvLetter, IntPtr.Zero);
+            nRet = Usb3s_SetDriveToCdRom(asciiDrvLetter, IntPtr.Zero);
             if (nRet != 0)
             {
                 return false;
@@ -449,12 +441,12 @@ namespace Zalvibex.API
                 cb = new OnWriteIsoCallback(EmptyCallback);
             }
 
-            GCHandle gCHandle = GCHandle.Alloc(Target);
+            GCHandle TargetHandle = GCHandle.Alloc(Target);
             int nRet = Usb3s_WriteIsoFileEx(hVolume,
                        Source,
                        cb,
-                       (IntPtr)gCHandle);
-            gCHandle.Free();
+                       (IntPtr)TargetHandle);
+            TargetHandle.Free();
             if (nRet != 0)
             {
                 Logger.LogEntry("*** FAILED TO WRITE ISO - ERROR CODE: " + nRet.ToString() + " ***");
@@ -471,8 +463,8 @@ namespace Zalvibex.API
         /// <param name="Target">USBVolume of device</param>
         public static Boolean Callback(Int32 Percent, IntPtr Target)
         {
-            GCHandle gCHandle = (GCHandle)Target;
-            USBVolume Current = (USBVolume)gCHandle.Target;
+            GCHandle TargetHandle = (GCHandle)Target;
+            USBVolume Current = (USBVolume)TargetHandle.Target;
             string status = "Writing ISO (" + Percent.ToString() + "%)";
             // Status is only assigned when the percentage text changes, so repeated reports of the
             // same percentage do not cause repeated updates.
@@ -680,9 +672,9 @@ namespace Zalvibex.API
 
             nRet = Usb3s_SetRecoveryPublicSizeEx(0, 
                                                  hVolume, 
-                                                 (UInt32)Total, 
-                                                 (UInt32)RecoverySize, 
-                                                 (UInt32)PublicSize, 
+                                                 Total, 
+                                                 RecoverySize, 
+                                                 PublicSize, 
                                                  true);
             if (nRet != 0)
             {

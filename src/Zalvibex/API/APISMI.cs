@@ -104,11 +104,10 @@ namespace Zalvibex.API
         public static string[] GetSMIDrives() {
             
             byte[] bVolume = new byte[26];
-            Int32 nVolNum = 0;
             
             // The native call returns the drive count and fills one ASCII letter per byte. The
             // count sizes the result, so the array can be empty.
-            nVolNum = APISMI.GetSysInfoDLL(bVolume, IntPtr.Zero, IntPtr.Zero);
+            Int32 nVolNum = APISMI.GetSysInfoDLL(bVolume, IntPtr.Zero, IntPtr.Zero);
             string[] sVol = new string[nVolNum];
             for(int nLoop = 0; nLoop < nVolNum; nLoop++) {
                 sVol[nLoop] = System.Text.Encoding.ASCII.GetString(bVolume, nLoop, 1);
@@ -268,8 +267,7 @@ namespace Zalvibex.API
             s_ProgressWindow.Add(msgWindow);
 
             for(int w = 1; w < Targets.Length; w++) {
-                HiddenWindow msgWindow2 = new HiddenWindow(Targets[w]);
-                s_ProgressWindow.Add(msgWindow2);
+                s_ProgressWindow.Add(new HiddenWindow(Targets[w]));
             }
 
             Int32[] progress = new Int32[Targets.Length];
@@ -308,10 +306,10 @@ namespace Zalvibex.API
                 // if the 4MB or 5MB r/o mode is set
                 // we must reset from the end of the drive instead of from the beginning
                 // this will wipe out the hidden partition and leave the drive in a clean initialized state
-                ret = APISMI.SetDiskCurrentModeDLL(nTotalLBA - nResvAreaLBA, 0, 0, nResvAreaLBA, 1, letter, IntPtr.Zero);
+                ret = APISMI.SetDiskCurrentModeDLL(nTotalLBA - nResvAreaLBA, 0, 0, nResvAreaLBA, (UInt32)DiskMode.PublicSecurity_1LUN, letter, IntPtr.Zero);
             } else {
-                // Mode 0 is Initialize_1LUN, with every sector public.
-                ret = APISMI.SetDiskCurrentModeDLL(nTotalLBA, 0, 0, 0, 0, letter, IntPtr.Zero); // std reset functionality
+                // Every sector public.
+                ret = APISMI.SetDiskCurrentModeDLL(nTotalLBA, 0, 0, 0, (UInt32)DiskMode.Initialize_1LUN, letter, IntPtr.Zero); // std reset functionality
             }
 
             if(ret != (int)ReturnCode.ERR_NO_FAIL) {
@@ -374,8 +372,8 @@ namespace Zalvibex.API
                     mode = DiskMode.PublicSecurity_2LUN;
                     if(V1LBA == 0 && V2LBA == 0 && !string.IsNullOrEmpty(Source)) {
                         try {
-                            FileSystemInfo test = new FileInfo(Source);
-                            if(((test as FileInfo).Attributes & FileAttributes.Directory) == FileAttributes.Directory) {
+                            FileInfo sourceInfo = new FileInfo(Source);
+                            if((sourceInfo.Attributes & FileAttributes.Directory) == FileAttributes.Directory) {
                                 String[] files = Directory.GetFiles(Source, "*.*", SearchOption.AllDirectories);
                                 foreach(String fullFilePath in files) {
                                     FileInfo fi = new FileInfo(fullFilePath);
@@ -395,7 +393,7 @@ namespace Zalvibex.API
                                 if(V1LBA < 69000)
                                     V1LBA = 69000;
                             } else {
-                                V1LBA = (UInt32)(((FileInfo)test).Length/512);
+                                V1LBA = (UInt32)(sourceInfo.Length/512);
                             }
                         } catch(Exception) {
                             Logger.LogEntry("APISMI::Set2LUN - Exception occurred trying to determine image file size!\nFile Path: " + Source);
