@@ -33,7 +33,7 @@ namespace RemovableDriveManager
             btnRefresh.Enabled = false;
             // Settings load before the count thread starts. Start stays disabled until a count is
             // posted.
-            LoadSettings(Application.StartupPath + "\\USBDeview\\Format.ini");
+            LoadSettings(iniPath);
 
             // Fires a thread that updates the "Approved Media" count
             Thread QCToolProcess = new Thread(new ThreadStart(QCToolThread));
@@ -83,7 +83,7 @@ namespace RemovableDriveManager
                 {
                     cmd.Kill();
                 }
-                catch (System.Exception ex)
+                catch (System.Exception)
                 {
                 }
                 Cmd = null;
@@ -176,8 +176,7 @@ namespace RemovableDriveManager
             if (tmrTimeStamp.Enabled)
                 tmrTimeStamp.Stop();
 
-            string path = Application.StartupPath + "\\USBDeview\\Format.ini";
-            SaveSettings(path);
+            SaveSettings(iniPath);
             DialogResult = DialogResult.OK;
         }
 
@@ -199,24 +198,22 @@ namespace RemovableDriveManager
                 Cmd.WaitForResponse("\r\n", 30000);
                 Cmd.Kill();
 
-                int index = 0;
                 // IndexOf("refresh") + 9 skips the seven letters of "refresh" and two more
                 // characters, so the list starts on the line after it. If the word is missing,
                 // IndexOf returns -1 and reading starts at 8. If the index is past the end,
                 // Substring throws and the catch below handles it.
-                index = Cmd.Output.IndexOf("refresh") + 9;
+                int index = Cmd.Output.IndexOf("refresh") + 9;
 
                 DeviceList = Cmd.Output.Substring(index);
                 // Each non-empty line counts as one approved device. RemoveEmptyEntries keeps
                 // blank lines and a trailing "\r\n" out of the count.
-                string[] strings = DeviceList.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
-                int count = strings.Length;
+                string[] devices = DeviceList.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
 
                 // This is only reached on success. If anything above throws, the count is never
                 // posted and Start and Refresh stay disabled.
-                SetDevicesConnected(count);
+                SetDevicesConnected(devices.Length);
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 if (Cmd != null && Cmd.IsRunning())
                     Cmd.Kill();
@@ -370,13 +367,13 @@ namespace RemovableDriveManager
                         if (cmbWriteProtect.SelectedIndex == 2) 
                             cmbWriteProtect.SelectedIndex = 0;
 
-                        cmbWriteProtect.Items.RemoveAt(2); //2nd Paritition Only#
+                        cmbWriteProtect.Items.RemoveAt(2); //2nd Partition Only
                     }
 
                     if (cmbWriteProtect.SelectedIndex == 1) 
                         cmbWriteProtect.SelectedIndex = 0;
 
-                    cmbWriteProtect.Items.RemoveAt(1); //1st Partition Only#
+                    cmbWriteProtect.Items.RemoveAt(1); //1st Partition Only
                 }
             }
             else
@@ -665,7 +662,6 @@ namespace RemovableDriveManager
 
         private void btnLoad_Click(object sender, EventArgs e)
         {
-            string filterString = fodBrowse.Filter;
             fodBrowse.Filter = fodSave.Filter;
             DialogResult dr = fodBrowse.ShowDialog();
 
@@ -681,9 +677,9 @@ namespace RemovableDriveManager
             IniFile iniFile = new IniFile(path);
             // SaveSettings always writes SnSetMode, so a file without it is taken as not being a
             // settings file.
-            string filterString = iniFile.IniReadValue("SN", "SnSetMode");
+            string snMode = iniFile.IniReadValue("SN", "SnSetMode");
 
-            if (filterString == "")
+            if (snMode == "")
             {
                 MessageBox.Show("This is not a valid INI file!");
                 return;
@@ -700,8 +696,6 @@ namespace RemovableDriveManager
             txtUSBProduct.Text = iniFile.IniReadValue("VendorInfo", "UsbPdInfo");
             txtSCSIVendor.Text = iniFile.IniReadValue("VendorInfo", "ScsiMfInfo");
             txtSCSIProduct.Text = iniFile.IniReadValue("VendorInfo", "ScsiPdInfo");
-
-            string snMode = iniFile.IniReadValue("SN", "SnSetMode");
 
             if (snMode == "2")
                 rbSNIncrease.Checked = true;
@@ -722,16 +716,16 @@ namespace RemovableDriveManager
 
             // Each assignment raises that box's handler, which reshapes cmbWriteProtect. WPType is
             // therefore applied only after all the boxes are set.
-            cbFormat.Checked = (iniFile.IniReadValue("Format", "FormatCheck") == "1") ? true : false;
-            cbWriteDiskImage.Checked = (iniFile.IniReadValue("Format", "WriteDiskIMGCheck") == "1") ? true : false;
-            cbLoadISO.Checked = (iniFile.IniReadValue("Format", "LoadISO") == "1") ? true : false;
-            cbCopyFile.Checked = (iniFile.IniReadValue("Format", "CopyFileCheck") == "1") ? true : false;
-            cbWriteProtect.Checked = (iniFile.IniReadValue("Format", "WriteProtect") == "1") ? true : false;
-            cbSecondPartition.Checked = (iniFile.IniReadValue("Format", "IMGPartition") == "1") ? true : false;
+            cbFormat.Checked = iniFile.IniReadValue("Format", "FormatCheck") == "1";
+            cbWriteDiskImage.Checked = iniFile.IniReadValue("Format", "WriteDiskIMGCheck") == "1";
+            cbLoadISO.Checked = iniFile.IniReadValue("Format", "LoadISO") == "1";
+            cbCopyFile.Checked = iniFile.IniReadValue("Format", "CopyFileCheck") == "1";
+            cbWriteProtect.Checked = iniFile.IniReadValue("Format", "WriteProtect") == "1";
+            cbSecondPartition.Checked = iniFile.IniReadValue("Format", "IMGPartition") == "1";
             // Forcing false first makes a "1" in the file always raise CheckedChanged, so the
             // reset defaults are applied even if the box was already checked.
             cbResetUFD.Checked = false;
-            cbResetUFD.Checked = (iniFile.IniReadValue("Format", "ResetUFD") == "1") ? true : false;
+            cbResetUFD.Checked = iniFile.IniReadValue("Format", "ResetUFD") == "1";
 
             string wpSetting = iniFile.IniReadValue("Format", "WPType");
             // Anything other than 0, 1 or 2, including the "3" that SaveSettings writes for off,
@@ -797,8 +791,8 @@ namespace RemovableDriveManager
             else
             {
                 txtPrefix.MaxLength = 10;
-                if (txtPrefix.TextLength > 10)
-                    txtPrefix.Text = txtPrefix.Text.Substring(0, 10);
+                if (txtPrefix.TextLength > txtPrefix.MaxLength)
+                    txtPrefix.Text = txtPrefix.Text.Substring(0, txtPrefix.MaxLength);
             }
         }
 
@@ -965,9 +959,9 @@ namespace RemovableDriveManager
         {
             if (cbTimeStamp.Checked)
             {
-                int SNLen = 0;
+                int SNLen;
                 if (int.TryParse(cmbSetDigit.Text, out SNLen))
-                    if (Convert.ToInt32(cmbSetDigit.Text) < 20)
+                    if (SNLen < 20)
                     {
                         // 20 is the first list length at or above the 14-character time stamp.
                         // Setting it reaches the else branch of cmbSetDigit_TextChanged, so the
