@@ -15,7 +15,7 @@ namespace Tests
             {
                 Label count = UI.Find<Label>(frm, "lblDevicesConnected");
                 Button refresh = UI.Find<Button>(frm, "btnRefresh");
-                UI.Find<TabControl>(frm, "tabControl1").SelectedIndex = 1;
+                UI.Find<TabControl>(frm, "tabModes").SelectedIndex = 1;
                 UI.WaitFor(() => refresh.Enabled);
                 Assert.Equal("Approved Media = 2", count.Text);
 

@@ -147,7 +147,7 @@ namespace Tests
         {
             using (frmSetupJob frm = UI.Open(new frmSetupJob()))
             {
-                UI.Find<TabControl>(frm, "tabControl1").SelectedIndex = 1;
+                UI.Find<TabControl>(frm, "tabModes").SelectedIndex = 1;
                 foreach (string group in new[] { "grpOperations", "grpVIDPID", "grpSCSI", "grpUSB", "grp2LUN" })
                     Assert.False(UI.Find<GroupBox>(frm, group).Enabled, group);
                 Assert.False(UI.Find<CheckBox>(frm, "cbSCopy").Enabled);

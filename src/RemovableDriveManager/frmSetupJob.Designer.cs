@@ -35,7 +35,7 @@ namespace RemovableDriveManager
             this.btnLoad = new EnhancedGlassButton.GlassButton();
             this.btnPro = new EnhancedGlassButton.GlassButton();
             this.btnStandard = new EnhancedGlassButton.GlassButton();
-            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.tabModes = new System.Windows.Forms.TabControl();
             this.tabStandard = new System.Windows.Forms.TabPage();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.panel2 = new System.Windows.Forms.Panel();
@@ -163,7 +163,7 @@ namespace RemovableDriveManager
             this.cbResetSCDrive = new System.Windows.Forms.CheckBox();
             this.cbCreateSCDrive = new System.Windows.Forms.CheckBox();
             this.cbSCopy = new System.Windows.Forms.CheckBox();
-            this.groupBox4 = new System.Windows.Forms.GroupBox();
+            this.grpSecureCopy = new System.Windows.Forms.GroupBox();
             this.cbEncryptOnly = new System.Windows.Forms.CheckBox();
             this.filepropertiesButton = new EnhancedGlassButton.GlassButton();
             this.label31 = new System.Windows.Forms.Label();
@@ -187,7 +187,7 @@ namespace RemovableDriveManager
             this.linkUpgrade = new System.Windows.Forms.LinkLabel();
             this.lblUpgrade = new System.Windows.Forms.Label();
             this.tmrTimeStamp = new System.Windows.Forms.Timer(this.components);
-            this.tabControl1.SuspendLayout();
+            this.tabModes.SuspendLayout();
             this.tabStandard.SuspendLayout();
             this.groupBox3.SuspendLayout();
             this.panel2.SuspendLayout();
@@ -205,7 +205,7 @@ namespace RemovableDriveManager
             this.grpSerialNo3S.SuspendLayout();
             this.grpVIDPID.SuspendLayout();
             this.tabSecure.SuspendLayout();
-            this.groupBox4.SuspendLayout();
+            this.grpSecureCopy.SuspendLayout();
             this.SuspendLayout();
             // 
             // txtJobName
@@ -407,17 +407,17 @@ namespace RemovableDriveManager
             this.btnStandard.Text = "Standard";
             this.btnStandard.Visible = false;
             // 
-            // tabControl1
+            // tabModes
             // 
-            this.tabControl1.Controls.Add(this.tabStandard);
-            this.tabControl1.Controls.Add(this.tabPro);
-            this.tabControl1.Controls.Add(this.tabSecure);
-            this.tabControl1.Location = new System.Drawing.Point(15, 40);
-            this.tabControl1.Name = "tabControl1";
-            this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(680, 366);
-            this.tabControl1.TabIndex = 7;
-            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            this.tabModes.Controls.Add(this.tabStandard);
+            this.tabModes.Controls.Add(this.tabPro);
+            this.tabModes.Controls.Add(this.tabSecure);
+            this.tabModes.Location = new System.Drawing.Point(15, 40);
+            this.tabModes.Name = "tabModes";
+            this.tabModes.SelectedIndex = 0;
+            this.tabModes.Size = new System.Drawing.Size(680, 366);
+            this.tabModes.TabIndex = 7;
+            this.tabModes.SelectedIndexChanged += new System.EventHandler(this.tabModes_SelectedIndexChanged);
             // 
             // tabStandard
             // 
@@ -680,7 +680,7 @@ namespace RemovableDriveManager
             this.cbSecureWipe.TabIndex = 7;
             this.cbSecureWipe.Text = "Secure Data Erase";
             this.cbSecureWipe.UseVisualStyleBackColor = true;
-            this.cbSecureWipe.CheckedChanged += new System.EventHandler(this.cbSafeWipe_CheckedChanged);
+            this.cbSecureWipe.CheckedChanged += new System.EventHandler(this.cbSecureWipe_CheckedChanged);
             // 
             // cbDelete
             // 
@@ -1852,7 +1852,7 @@ namespace RemovableDriveManager
             this.tabSecure.Controls.Add(this.cbResetSCDrive);
             this.tabSecure.Controls.Add(this.cbCreateSCDrive);
             this.tabSecure.Controls.Add(this.cbSCopy);
-            this.tabSecure.Controls.Add(this.groupBox4);
+            this.tabSecure.Controls.Add(this.grpSecureCopy);
             this.tabSecure.Controls.Add(this.cbSCResetUFD);
             this.tabSecure.Location = new System.Drawing.Point(4, 22);
             this.tabSecure.Name = "tabSecure";
@@ -1896,33 +1896,33 @@ namespace RemovableDriveManager
             this.cbSCopy.UseVisualStyleBackColor = true;
             this.cbSCopy.CheckedChanged += new System.EventHandler(this.cbSCopy_CheckedChanged);
             // 
-            // groupBox4
+            // grpSecureCopy
             // 
-            this.groupBox4.Controls.Add(this.cbEncryptOnly);
-            this.groupBox4.Controls.Add(this.filepropertiesButton);
-            this.groupBox4.Controls.Add(this.label31);
-            this.groupBox4.Controls.Add(this.label30);
-            this.groupBox4.Controls.Add(this.label29);
-            this.groupBox4.Controls.Add(this.txtSCPassword);
-            this.groupBox4.Controls.Add(this.label28);
-            this.groupBox4.Controls.Add(this.label27);
-            this.groupBox4.Controls.Add(this.cbSCPassword);
-            this.groupBox4.Controls.Add(this.cbSC2ndPartition);
-            this.groupBox4.Controls.Add(this.cbSCopyVerification);
-            this.groupBox4.Controls.Add(this.label26);
-            this.groupBox4.Controls.Add(this.label11);
-            this.groupBox4.Controls.Add(this.btnSCAutoRunFile);
-            this.groupBox4.Controls.Add(this.txtSCErrorMsg);
-            this.groupBox4.Controls.Add(this.txtSCAutoRunFile);
-            this.groupBox4.Controls.Add(this.btnSCProtectFile);
-            this.groupBox4.Controls.Add(this.txtSCProtectFile);
-            this.groupBox4.Controls.Add(this.txtSCVolumeLabel);
-            this.groupBox4.Enabled = false;
-            this.groupBox4.Location = new System.Drawing.Point(21, 56);
-            this.groupBox4.Name = "groupBox4";
-            this.groupBox4.Size = new System.Drawing.Size(484, 281);
-            this.groupBox4.TabIndex = 16;
-            this.groupBox4.TabStop = false;
+            this.grpSecureCopy.Controls.Add(this.cbEncryptOnly);
+            this.grpSecureCopy.Controls.Add(this.filepropertiesButton);
+            this.grpSecureCopy.Controls.Add(this.label31);
+            this.grpSecureCopy.Controls.Add(this.label30);
+            this.grpSecureCopy.Controls.Add(this.label29);
+            this.grpSecureCopy.Controls.Add(this.txtSCPassword);
+            this.grpSecureCopy.Controls.Add(this.label28);
+            this.grpSecureCopy.Controls.Add(this.label27);
+            this.grpSecureCopy.Controls.Add(this.cbSCPassword);
+            this.grpSecureCopy.Controls.Add(this.cbSC2ndPartition);
+            this.grpSecureCopy.Controls.Add(this.cbSCopyVerification);
+            this.grpSecureCopy.Controls.Add(this.label26);
+            this.grpSecureCopy.Controls.Add(this.label11);
+            this.grpSecureCopy.Controls.Add(this.btnSCAutoRunFile);
+            this.grpSecureCopy.Controls.Add(this.txtSCErrorMsg);
+            this.grpSecureCopy.Controls.Add(this.txtSCAutoRunFile);
+            this.grpSecureCopy.Controls.Add(this.btnSCProtectFile);
+            this.grpSecureCopy.Controls.Add(this.txtSCProtectFile);
+            this.grpSecureCopy.Controls.Add(this.txtSCVolumeLabel);
+            this.grpSecureCopy.Enabled = false;
+            this.grpSecureCopy.Location = new System.Drawing.Point(21, 56);
+            this.grpSecureCopy.Name = "grpSecureCopy";
+            this.grpSecureCopy.Size = new System.Drawing.Size(484, 281);
+            this.grpSecureCopy.TabIndex = 16;
+            this.grpSecureCopy.TabStop = false;
             // 
             // cbEncryptOnly
             // 
@@ -2177,13 +2177,13 @@ namespace RemovableDriveManager
             this.Controls.Add(this.label1);
             this.Controls.Add(this.lblUpgrade);
             this.Controls.Add(this.linkUpgrade);
-            this.Controls.Add(this.tabControl1);
+            this.Controls.Add(this.tabModes);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "frmSetupJob";
             this.Text = "Job Setup";
             this.Load += new System.EventHandler(this.frmSetupJob_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmSetupJob_FormClosing);
-            this.tabControl1.ResumeLayout(false);
+            this.tabModes.ResumeLayout(false);
             this.tabStandard.ResumeLayout(false);
             this.groupBox3.ResumeLayout(false);
             this.groupBox3.PerformLayout();
@@ -2215,8 +2215,8 @@ namespace RemovableDriveManager
             this.grpVIDPID.PerformLayout();
             this.tabSecure.ResumeLayout(false);
             this.tabSecure.PerformLayout();
-            this.groupBox4.ResumeLayout(false);
-            this.groupBox4.PerformLayout();
+            this.grpSecureCopy.ResumeLayout(false);
+            this.grpSecureCopy.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -270,13 +270,13 @@ namespace RemovableDriveManager {
             thread.Start(controllerType);
         }
 
-        private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+        private void tabModes_SelectedIndexChanged(object sender, EventArgs e)
         {
             linkUpgrade.Visible = false;
             lblUpgrade.Visible = false;
             // Tab 0 is standard mode and clears the pro and secure tabs. Any other tab clears the
             // standard tab, but only on the pro version, so settings never mix across modes.
-            if (tabControl1.SelectedIndex == 0)
+            if (tabModes.SelectedIndex == 0)
             {
                 SetStandard();
                 ClearForm(tabPro);
@@ -293,7 +293,7 @@ namespace RemovableDriveManager {
                 if (ProVersion)
                 {
                     ClearForm(tabStandard);
-                    if (tabControl1.SelectedIndex == 2) //secure mode
+                    if (tabModes.SelectedIndex == 2) //secure mode
                     {
                         ClearForm(tabPro);
                         // Index 1 is taken to be the 2001 entry in the combo's item order.
@@ -316,7 +316,7 @@ namespace RemovableDriveManager {
         {
             lblUpgrade.Visible = false;
             linkUpgrade.Visible = false;
-            tabControl1.SelectedIndex = 0;
+            tabModes.SelectedIndex = 0;
             lblControllerType.Visible = false;
             cmbController.Visible = false;
             lblDevicesConnected.Visible = false;
@@ -361,7 +361,7 @@ namespace RemovableDriveManager {
 
                 cbSCResetUFD.Enabled = false;
                 cbSCopy.Enabled = false;
-                groupBox4.Enabled = false;
+                grpSecureCopy.Enabled = false;
             }
             // This flag is cleared only at the end. An exception thrown in SetPro would leave it
             // true and stop later tab switches from calling SetPro.
@@ -496,8 +496,8 @@ namespace RemovableDriveManager {
 
         private void linkUpgrade_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            frmUpgrade frmUpgrade = new frmUpgrade();
-            frmUpgrade.ShowDialog(this);
+            frmUpgrade upgrade = new frmUpgrade();
+            upgrade.ShowDialog(this);
         }
 
         private void cmbUnits_SelectedIndexChanged(object sender, EventArgs e)
@@ -592,11 +592,10 @@ namespace RemovableDriveManager {
                 int iLength;
                 if (int.TryParse(cmbSetDigit.Text, out iLength))
                 {
-                    // Convert.ToInt32 can only run once TryParse has accepted the text, so a
-                    // non-numeric digit count leaves the length unchanged. The 14-character
+                    // A non-numeric digit count leaves the length unchanged. The 14-character
                     // timestamp needs a serial length of at least 20. Setting the text can raise
                     // the digit handler, which can clear the checkbox, so it is checked again.
-                    if (Convert.ToInt32(cmbSetDigit.Text) < 20)
+                    if (iLength < 20)
                     {
                         cmbSetDigit.Text = "20";
                         cbTimeStamp.Checked = true;
@@ -664,9 +663,9 @@ namespace RemovableDriveManager {
             else
             {
                 txtPrefix.MaxLength = 10;
-                if (txtPrefix.TextLength > 10)
+                if (txtPrefix.TextLength > txtPrefix.MaxLength)
                 {
-                    txtPrefix.Text = txtPrefix.Text.Substring(0, 10);
+                    txtPrefix.Text = txtPrefix.Text.Substring(0, txtPrefix.MaxLength);
                 }
             }
 
@@ -708,11 +707,11 @@ namespace RemovableDriveManager {
 
         private void txtVID_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != 8)
+            if (e.KeyChar != (char)Keys.Back)
             {
                 int i;
                 // AllowHexSpecifier accepts only 0-9, a-f and A-F, so VID and PID stay
-                // hexadecimal. Key code 8 is backspace and is always let through.
+                // hexadecimal. Backspace is always let through.
                 if (!int.TryParse(e.KeyChar.ToString(), NumberStyles.AllowHexSpecifier, null, out i))
                 {
                     e.Handled = true;
@@ -722,7 +721,7 @@ namespace RemovableDriveManager {
 
         private void txtPID_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != 8)
+            if (e.KeyChar != (char)Keys.Back)
             {
                 int i;
                 if (!int.TryParse(e.KeyChar.ToString(), NumberStyles.AllowHexSpecifier, null, out i))
@@ -755,7 +754,7 @@ namespace RemovableDriveManager {
         private void txtStart_KeyPress(object sender, KeyPressEventArgs e)
         {
             int i;
-            if (e.KeyChar != 8)
+            if (e.KeyChar != (char)Keys.Back)
             {
                 // Only single digits pass. The whitespace flags do not let a lone space through,
                 // because an all-whitespace string does not parse.
@@ -766,7 +765,7 @@ namespace RemovableDriveManager {
                 }
             }
 
-            if ((e.KeyChar != 8) && (int.TryParse(cmbSetDigit.Text, out i)))
+            if ((e.KeyChar != (char)Keys.Back) && (int.TryParse(cmbSetDigit.Text, out i)))
             {
                 // The key is blocked once the trimmed prefix plus start value reach the digit
                 // count. Backspace is exempt so the user can still shorten an overlong value.
@@ -782,7 +781,7 @@ namespace RemovableDriveManager {
             int i;
             // With the timestamp on, the start value is generated and the length limit is not
             // applied to prefix typing here.
-            if (!cbTimeStamp.Checked && (e.KeyChar != 8) && int.TryParse(cmbSetDigit.Text, out i))
+            if (!cbTimeStamp.Checked && (e.KeyChar != (char)Keys.Back) && int.TryParse(cmbSetDigit.Text, out i))
             {
                 if (txtStart.Text.Trim().Length + txtPrefix.Text.Trim().Length >= i)
                 {
@@ -909,7 +908,7 @@ namespace RemovableDriveManager {
             if (cbSCopy.Checked == true)
             {
                 cbSCResetUFD.Checked = false;
-                groupBox4.Enabled = true;
+                grpSecureCopy.Enabled = true;
                 cbCopy.Checked = true;
                 cbWriteProtect.Checked = true;
                 cbSetDeviceInfo.Checked = true;
@@ -940,8 +939,8 @@ namespace RemovableDriveManager {
             }
             else
             {
-                groupBox4.Enabled = false;
-                ClearForm(groupBox4);
+                grpSecureCopy.Enabled = false;
+                ClearForm(grpSecureCopy);
                 ClearForm(tabPro);
             }
             FormChanged(sender, e);
@@ -1097,7 +1096,7 @@ namespace RemovableDriveManager {
 
         }       
 
-        private void cbSafeWipe_CheckedChanged(object sender, EventArgs e)
+        private void cbSecureWipe_CheckedChanged(object sender, EventArgs e)
         {
             rbFullWipe.Enabled = cbSecureWipe.Checked;
             rbDODWipe.Enabled = cbSecureWipe.Checked;

@@ -40,7 +40,7 @@ namespace RemovableDriveManager {
 
 		#endregion
 
-		#region ResetSDrive Event Handlers
+		#region ResetSCDrive Event Handlers
 		private void cbResetSCDrive_CheckedChanged(object sender, EventArgs e) {
 			// Resetting excludes locking, secure-reset and copy in the same job.
 			if (this.cbResetSCDrive.Checked) {

@@ -32,7 +32,7 @@ namespace RemovableDriveManager
         private Label lblJobSaved;
         private Button btnRefresh;
         private Label lblDevicesConnected;
-        private TabControl tabControl1;
+        private TabControl tabModes;
         private TabPage tabStandard;
         private TabPage tabPro;
         private GroupBox groupBox3;
@@ -148,7 +148,7 @@ namespace RemovableDriveManager
         private Label label34;
         private CheckBox cbCIDReport;
         private TabPage tabSecure;
-        private GroupBox groupBox4;
+        private GroupBox grpSecureCopy;
         private Button btnSCAutoRunFile;
         private TextBox txtSCErrorMsg;
         private TextBox txtSCAutoRunFile;
@@ -315,7 +315,7 @@ namespace RemovableDriveManager
         private void SaveSettings(string path)
         {
             IniFile iniFile = new IniFile(path);
-            iniFile.IniWriteValue("Job", "Mode", tabControl1.SelectedIndex.ToString());
+            iniFile.IniWriteValue("Job", "Mode", tabModes.SelectedIndex.ToString());
             ForEachSetting(this, delegate(Control control) { iniFile.IniWriteValue("Job", control.Name, GetSetting(control)); });
 
             List<string> expiration = new List<string>();
@@ -339,7 +339,7 @@ namespace RemovableDriveManager
                 return;
             }
 
-            tabControl1.SelectedIndex = Convert.ToInt32(mode);
+            tabModes.SelectedIndex = Convert.ToInt32(mode);
             // Options are set first, so that the paths and values their handlers fill in are
             // then replaced by the saved ones.
             ForEachSetting(this, delegate(Control control) {
