@@ -15,7 +15,7 @@ namespace Tests
                 Assert.Equal("Zalvibex Drive Manager", frm.Controls.Find("labelProductName", true)[0].Text);
                 Assert.Equal("Version 1.0.0.0 NPM", frm.Controls.Find("labelVersion", true)[0].Text);
                 Assert.Contains("Zalvibex", frm.Controls.Find("labelCopyright", true)[0].Text);
-                Assert.Equal("Zalvibex", frm.Controls.Find("linkLabel1", true)[0].Text);
+                Assert.Equal("Zalvibex", frm.Controls.Find("linkCompany", true)[0].Text);
             }
         }
     }

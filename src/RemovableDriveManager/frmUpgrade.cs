@@ -23,8 +23,8 @@ namespace RemovableDriveManager
         private System.Windows.Forms.Label labelProductName;
         private System.Windows.Forms.Label labelVersion;
         private System.Windows.Forms.Label labelCopyright;
-        private System.Windows.Forms.LinkLabel linkLabel1;
-        private System.Windows.Forms.LinkLabel linkLabel2;
+        private System.Windows.Forms.LinkLabel linkCompany;
+        private System.Windows.Forms.LinkLabel linkUpgradeCodes;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private EnhancedGlassButton.GlassButton btnOK;
@@ -38,11 +38,9 @@ namespace RemovableDriveManager
 
             this.Text = String.Format("Upgrade {0}", AssemblyTitle);
             this.labelProductName.Text = AssemblyProduct;
-            String version = "Version {0}";
-            version += " NPM";
-            this.labelVersion.Text = String.Format(version, AssemblyVersion);
+            this.labelVersion.Text = String.Format("Version {0} NPM", AssemblyVersion);
             this.labelCopyright.Text = AssemblyCopyright;
-            this.linkLabel1.Text = AssemblyCompany;
+            this.linkCompany.Text = AssemblyCompany;
         }
 
         /// <summary>
@@ -117,7 +115,7 @@ namespace RemovableDriveManager
             }
         }
 
-        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
+        private void linkCompany_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
             // As for the upgrade program, a failure to start is ignored: where no browser takes
             // the address, the click does nothing visible.
             try {
@@ -129,7 +127,7 @@ namespace RemovableDriveManager
         /// A running, responsive upgrade process is brought to the front instead of a second one
         /// being started. A process that has exited or stopped responding is replaced.
         /// </summary>
-        private void linkLabel2_Click(object sender, EventArgs e) {
+        private void linkUpgradeCodes_Click(object sender, EventArgs e) {
             if(RemoteUpdateProcess != null
                && !RemoteUpdateProcess.HasExited
                && RemoteUpdateProcess.Responding) {
@@ -160,8 +158,8 @@ namespace RemovableDriveManager
             this.labelProductName = new System.Windows.Forms.Label();
             this.labelVersion = new System.Windows.Forms.Label();
             this.labelCopyright = new System.Windows.Forms.Label();
-            this.linkLabel1 = new System.Windows.Forms.LinkLabel();
-            this.linkLabel2 = new System.Windows.Forms.LinkLabel();
+            this.linkCompany = new System.Windows.Forms.LinkLabel();
+            this.linkUpgradeCodes = new System.Windows.Forms.LinkLabel();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.btnOK = new EnhancedGlassButton.GlassButton();
@@ -204,27 +202,27 @@ namespace RemovableDriveManager
             this.labelCopyright.TabIndex = 3;
             this.labelCopyright.Text = "Copyright";
             // 
-            // linkLabel1
+            // linkCompany
             // 
-            this.linkLabel1.AutoSize = true;
-            this.linkLabel1.Location = new System.Drawing.Point(122, 75);
-            this.linkLabel1.Name = "linkLabel1";
-            this.linkLabel1.Size = new System.Drawing.Size(82, 13);
-            this.linkLabel1.TabIndex = 6;
-            this.linkLabel1.TabStop = true;
-            this.linkLabel1.Text = "Company Name";
-            this.linkLabel1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.linkCompany.AutoSize = true;
+            this.linkCompany.Location = new System.Drawing.Point(122, 75);
+            this.linkCompany.Name = "linkCompany";
+            this.linkCompany.Size = new System.Drawing.Size(82, 13);
+            this.linkCompany.TabIndex = 6;
+            this.linkCompany.TabStop = true;
+            this.linkCompany.Text = "Company Name";
+            this.linkCompany.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkCompany_LinkClicked);
             // 
-            // linkLabel2
+            // linkUpgradeCodes
             // 
-            this.linkLabel2.AutoSize = true;
-            this.linkLabel2.Location = new System.Drawing.Point(122, 97);
-            this.linkLabel2.Name = "linkLabel2";
-            this.linkLabel2.Size = new System.Drawing.Size(134, 13);
-            this.linkLabel2.TabIndex = 7;
-            this.linkLabel2.TabStop = true;
-            this.linkLabel2.Text = "Enter Upgrade Codes Now";
-            this.linkLabel2.Click += new System.EventHandler(this.linkLabel2_Click);
+            this.linkUpgradeCodes.AutoSize = true;
+            this.linkUpgradeCodes.Location = new System.Drawing.Point(122, 97);
+            this.linkUpgradeCodes.Name = "linkUpgradeCodes";
+            this.linkUpgradeCodes.Size = new System.Drawing.Size(134, 13);
+            this.linkUpgradeCodes.TabIndex = 7;
+            this.linkUpgradeCodes.TabStop = true;
+            this.linkUpgradeCodes.Text = "Enter Upgrade Codes Now";
+            this.linkUpgradeCodes.Click += new System.EventHandler(this.linkUpgradeCodes_Click);
             // 
             // label1
             // 
@@ -267,8 +265,8 @@ namespace RemovableDriveManager
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);
-            this.Controls.Add(this.linkLabel2);
-            this.Controls.Add(this.linkLabel1);
+            this.Controls.Add(this.linkUpgradeCodes);
+            this.Controls.Add(this.linkCompany);
             this.Controls.Add(this.labelCopyright);
             this.Controls.Add(this.labelVersion);
             this.Controls.Add(this.labelProductName);
